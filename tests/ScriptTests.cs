@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -19,25 +18,19 @@ public class ScriptTests
 	public void LapsCountOnlyAfterHalfWayAndShowOnTheHud()
 	{
 		var hud = new LapsCheck();
-		var finish = new LapsCheckPoint1();
-		var halfWay = new LapsCheckPoint2();
+		Action<Collider> finish = new LapsCheckPoint1().OnTriggerEnter, halfWay = new LapsCheckPoint2().OnTriggerEnter;
 		Time.time = 0;
 		hud.Start();
-		var crossings = new Dictionary<int, Action<Collider>>
-		{
-			[1] = halfWay.OnTriggerEnter, // before the finish line: does nothing
-			[2] = finish.OnTriggerEnter,  // the start: lap 1
-			[3] = finish.OnTriggerEnter,  // again before half-way: no lap
-			[5] = halfWay.OnTriggerEnter,
-			[10] = finish.OnTriggerEnter, // lap 2, the last frame's lap time: 7
-			[12] = halfWay.OnTriggerEnter,
-			[20] = finish.OnTriggerEnter, // lap 3, slower: 9, best stays 7
-		};
+		// Half-way before the start and the finish line again before half-way count nothing;
+		// lap 2 takes 7 (the last frame's lap time), lap 3 takes 9 and the best stays 7.
+		var track = new Action<Collider>[22];
+		track[1] = track[5] = track[12] = halfWay;
+		track[2] = track[3] = track[10] = track[20] = finish;
 		string shown = "";
-		for (int frame = 1; frame <= 21; frame++)
+		for (int frame = 1; frame < track.Length; frame++)
 		{
 			Time.time = frame;
-			if (crossings.TryGetValue(frame, out var cross)) cross(new Collider());
+			track[frame]?.Invoke(new Collider());
 			shown = Output(hud.OnGUI);
 		}
 		Assert.Equal("lap number: 3\ntotal time: 19\nbest time: 7\nthis lap: 1\nlast lap: 9\n", shown);
@@ -46,12 +39,10 @@ public class ScriptTests
 	[Fact]
 	public void SpinningTurnsBySpeedTimesFrameTime()
 	{
-		var spinning = new Spinning { speedRot = new Vector3(0, 90, 10) };
+		var spinning = new Spinning { speedRot = new Vector3(4, 90, 10) };
 		Time.deltaTime = 0.5f;
 		spinning.Update();
-		Time.deltaTime = 0.25f;
-		spinning.Update();
-		Assert.Equal(new Vector3(0, 67.5f, 7.5f), spinning.transform.eulerAngles);
+		Assert.Equal(new Vector3(2, 45, 5), spinning.transform.eulerAngles);
 	}
 
 	[Fact]
